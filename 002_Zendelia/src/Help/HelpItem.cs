@@ -1,0 +1,11 @@
+namespace Zendelia.Help
+{
+    /// <summary>
+    /// One help menu entry: caption and target.
+    /// </summary>
+    public class HelpItem
+    {
+        public string menu;
+        public string path;
+    }
+}
