@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.ComponentModel;
-using RSSlib;
-using Zendelia.Com;
 using Zendelia.Register;
-using Zendelia.Xml;
-using Zendelia.Utils;
 using MelneTor;
 
 namespace MelneTor

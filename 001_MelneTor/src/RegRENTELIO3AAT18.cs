@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Zendelia.Device;
 using Zendelia.Register;
-using RSSlib;
 
 namespace MelneTor
 {

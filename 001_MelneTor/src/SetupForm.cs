@@ -10,7 +10,6 @@ using Zendelia;
 using Zendelia.hide;
 using Zendelia.Control;
 using Zendelia.Resource;
-using Zendelia.Win;
 
 namespace MelneTor
     {

@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using Zendelia;
 using Zendelia.Register;
 
-using RSScom;
 
 namespace MelneTor {
     // Register information class [CIDcontrol (REG_CIDcontrol)]

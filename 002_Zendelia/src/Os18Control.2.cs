@@ -20,7 +20,7 @@ namespace Zendelia
     /// <summary>
     /// Aszinkron parancsvégrehajtás eredménye
     /// </summary>
-    public enum ResultStat { NONE, OK, TOUT, ERR };
+    public enum ResultStat { NONE, OK, TOUT, ERR, Ok = OK };
     /// <summary>
     /// Aszinkron parancs
     /// </summary>

@@ -50,7 +50,7 @@ namespace Zendelia
 			InicParityTbls();
 			InitializeComponent();
 			serialPort = new SerialPort();
-			serialPort.ParityReplace = 0;
+			try { serialPort.ParityReplace = 0; } catch (NotImplementedException) { } // Mono lacks it
 			serialPort.DataReceived += new SerialDataReceivedEventHandler(serialPort_DataReceived);
 			InicProperty();
 			InicLocalizeControl();
@@ -1280,7 +1280,7 @@ namespace Zendelia
 
 		/// <summary>
 		/// Uses the portName field. Names of 8 or more characters are cut before the first ':', so
-		/// "COM12: USB" becomes "COM12".
+		/// "COM12: USB" becomes "COM12"; a name without ':' stays whole.
 		/// </summary>
 		private string sortPortName(string portname)
 		{
@@ -1290,7 +1290,7 @@ namespace Zendelia
 				if(this.portName.Length < 8)
 					s = this.portName;
 				else
-					s = this.portName.Substring(0, this.portName.IndexOf(':'));
+					s = this.portName.Split(':')[0];
 			}
 			tsLabel.ToolTipText = this.portName;
 			return s;

@@ -230,7 +230,7 @@ namespace Zendelia
                         // Old protocol puts the address as two hex digits; the new one as hex
                         // followed by a space.
                         if(ZENDELIA.EnableOldCommand) rw.Append(i.ToString("X2")); else 
-                        rw.Append(i.ToString("X "));
+                        rw.Append(i.ToString("X") + " ");
                         // Slots left at -1 mark the end of the addresses in this command for the
                         // callback.
                         bRW = new int[maxBytePerLine];
@@ -309,7 +309,7 @@ namespace Zendelia
                     // 3 bytes gives "03" in old mode or " 3" in new mode.
                     if (!readFixSize){
                         if(ZENDELIA.EnableOldCommand) rw.Append(maxRW.ToString("X2")); else
-                        rw.Append(maxRW.ToString(" X"));
+                        rw.Append(" " + maxRW.ToString("X"));
                     }
                     ZENDELIA.COMM.SendAsync(rw.ToString(), callBackReadHW, (object)bRW);
                     maxRW = 0;
@@ -331,7 +331,7 @@ namespace Zendelia
                         rw.Append(readHdr);
 
                         if(ZENDELIA.EnableOldCommand) rw.Append(i.ToString("X2")); else
-                        rw.Append(i.ToString("X "));
+                        rw.Append(i.ToString("X") + " ");
                         bRW = new int[maxBytePerLine];
                         for (int j = 0; j < bRW.Length; j++)
                         {
@@ -346,7 +346,7 @@ namespace Zendelia
             {
                 if (!readFixSize){
                     if(ZENDELIA.EnableOldCommand) rw.Append(maxRW.ToString("X2")); else
-                    rw.Append(maxRW.ToString(" X"));
+                    rw.Append(" " + maxRW.ToString("X"));
                 }
                 ZENDELIA.COMM.SendAsync(rw.ToString(), callBackReadHW, (object)bRW);
             }
@@ -401,7 +401,7 @@ namespace Zendelia
             wr.Append(readHdr);
             if(ZENDELIA.EnableOldCommand) wr.Append(addr.ToString("X2")); else
             {
-                wr.Append(addr.ToString("X "));
+                wr.Append(addr.ToString("X") + " ");
                 wr.Append(len.ToString());
             }
             // Starts a countdown of 100 ticks of 10 ms; the callback sets retStat to 1. If no
@@ -470,7 +470,7 @@ namespace Zendelia
                 }
             }else
             {   // $11 4
-                wr.Append(addr.ToString("X "));
+                wr.Append(addr.ToString("X") + " ");
                 // Digit count is twice the byte length. Example: len 2 and val 0x1A gives "001A".
                 len*=2;
                 wr.Append(val.ToString("X"+len.ToString()));

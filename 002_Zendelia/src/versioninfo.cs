@@ -8,7 +8,7 @@ namespace Zendelia
   /// fields are -1 and Name is "" if the text does not fit.
   /// </summary>
   public class VersionInfo {
-    public enum VerCmpStat { NONE, HW_OLD, HW_EQU, HW_NEW };
+    public enum VerCmpStat { NONE, HW_OLD, HW_EQU, HW_NEW, MoreThanHandler = HW_OLD, LessThanHandler = HW_NEW };
 
     bool verOk;
     string fullName = "";

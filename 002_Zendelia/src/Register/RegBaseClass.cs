@@ -442,10 +442,8 @@ namespace Zendelia.Register
                 mask <<= 8;
                 i--;
             }
-            // Only BitStart % 8 is shifted out here, so a BitStart of 8 or more leaves the field
-            // above bit 0 unless that shift covers it; for BitStart 10 the value is shifted right
-            // by 2, leaving bits 8..10.
-            i = regSA.BitStart % 8;
+            // The whole BitStart is shifted out, as putByteArray shifted it in.
+            i = regSA.BitStart;
             val >>= i;
 
             return val;

@@ -128,8 +128,8 @@ namespace Zendelia.Register
 			return conv;
 		}
 
-		public static object GetUITypeEditor(REGbase reg, RegBaseClass regBaseClass) {
-			object obj = null;
+		public static System.Drawing.Design.UITypeEditor GetUITypeEditor(REGbase reg, RegBaseClass regBaseClass) {
+			System.Drawing.Design.UITypeEditor obj = null;
 
 			if(reg is REGOption) {
 				// Constructing the editor builds the register's option names.

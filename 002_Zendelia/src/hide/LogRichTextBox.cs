@@ -6,7 +6,7 @@ using System.Media;
 
 namespace Zendelia.hide
 {
-    public enum LogMode { Message, Warning, Error };
+    public enum LogMode { Message, Warning, Error, Msg = Message, Warn = Warning, Err = Error };
 
     public class LogRichTextBox
     {
