@@ -376,6 +376,9 @@ namespace Zendelia
                     {
                         readErr = true;
                         ZENDELIA.COMM.StopAll();
+                        // StopAll dropped the closing command, so report the failure here.
+                        ZENDELIA.eventRegsReadEnd(this, false);
+                        return;
                     }
                 }
                 return;
