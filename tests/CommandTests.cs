@@ -3,6 +3,7 @@ using Zendelia;
 
 namespace Tests
 {
+	[Collection("App")]
 	public class CommandTests
 	{
 		// Feeds a module reply as the port would deliver it.

@@ -5,6 +5,7 @@ using Zendelia.Control;
 
 namespace Tests
 {
+    [Collection("App")]
     public class ControlsTests
     {
         [Fact]

@@ -10,6 +10,7 @@ using Zendelia.Register;
 
 namespace Tests
 {
+    [Collection("App")]
     public class HwActionsTests
     {
         static RegBaseClass aatControl()

@@ -12,6 +12,7 @@ using Zendelia.Register;
 
 namespace Tests
 {
+    [RegName("CIDinterface")] // a group whose text file ships
     public class Lib3Group : RegBaseClass
     {
         [RegStore(0)] public REGDec A { get; set; } = new REGDec("Cat", 0, 99, 1, 1);
@@ -19,6 +20,7 @@ namespace Tests
         [RegStore(2)] public REGDec C { get; set; } = new REGDec("Cat", 0, 99, 3, 1);
     }
 
+    [Collection("App")]
     public class Lib3Tests
     {
         [Fact]

@@ -7,6 +7,7 @@ using Zendelia.Register;
 
 namespace Tests
 {
+	[RegName("CIDinterface")] // a group whose text file ships
 	public class TestGroup : RegBaseClass
 	{
 		private REGDec a = new REGDec("c", 0, 255, 1, 1);
@@ -21,6 +22,7 @@ namespace Tests
 		public REGDec High { get { return high; } set { high = value; } }
 	}
 
+	[Collection("App")]
 	public class LibraryTests
 	{
 		[Fact]

@@ -10,9 +10,10 @@ using Zendelia.Resource;
 
 namespace Tests
 {
+    [Collection("App")]
     public class LngTests
     {
-        static readonly string lngPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lng") + Path.DirectorySeparatorChar;
+        static readonly string lngPath = AppTexts.LngPath;
 
         /// <summary>Runs with the program's texts and the en-US culture (its file is empty, so the neutral texts answer).</summary>
         static void withTexts(Action test)
@@ -22,7 +23,6 @@ namespace Tests
                 Assert.True(File.Exists(lngPath + name + ".resources"), name);
             CultureInfo old = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            LocalizeHelp.InicResource("MelneTor", lngPath);
             try { test(); }
             finally { Thread.CurrentThread.CurrentCulture = old; }
         }

@@ -8,6 +8,7 @@ using Zendelia.hide;
 
 namespace Tests
 {
+	[Collection("App")]
 	public class ModuleTests
 	{
 		private static Os18Control NewControl()

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class ProgramResourcesTests
     {
         [Fact]

@@ -4,6 +4,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class ResourcesTests
     {
         [Fact]

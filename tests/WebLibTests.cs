@@ -6,6 +6,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("App")]
     public class WebLibTests
     {
         // Loads the feed and pumps messages until RssEnd arrives (RssEnd comes through BeginInvoke).
