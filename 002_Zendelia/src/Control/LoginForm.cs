@@ -54,6 +54,7 @@ namespace Zendelia.Control
                 // Wrong password: stays open for another try or Cancel.
                 labelPass.Text = loc.Loc("Label_WrongPass");
                 textBoxPass.Clear();
+                textBoxPass.Focus();
                 return;
             }
             Crypt = hash;
