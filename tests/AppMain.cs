@@ -16,6 +16,7 @@ namespace Tests
 		{
 			userDir = Path.Combine(Path.GetTempPath(), "rlm-" + Path.GetRandomFileName());
 			Directory.CreateDirectory(userDir);
+			Directory.CreateDirectory(SpecFolders.GetFullPathUserData(null)); // as mainForm's constructor, for a fresh HOME
 			MelneTor.Properties.Settings.Default.Language = "en-US";
 			SysProfil p = new SysProfil("Test profile");
 			p.SysPath = userDir;

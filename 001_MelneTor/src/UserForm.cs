@@ -306,7 +306,7 @@ namespace MelneTor
             if (openFileDialogPattern.ShowDialog() == DialogResult.OK)
             {
                 Zendelia.Register.RegEditForm.loadPattern(this.regsCopy, openFileDialogPattern.FileName, true);
-                Properties.Settings.Default.PatternPath = openFileDialogPattern.InitialDirectory;
+                Properties.Settings.Default.PatternPath = Path.GetDirectoryName(openFileDialogPattern.FileName);
                 // The pattern name is the chosen file name without its extension.
                 txtUserPattern.Text = this.ui.PatternName = Path.GetFileNameWithoutExtension(openFileDialogPattern.FileName);
             }
@@ -322,7 +322,7 @@ namespace MelneTor
                     // Read errors are swallowed and leave the notes as they were. The remembered
                     // folder changes only after a successful read.
                     textBoxUserInfo.Text = File.ReadAllText(openFileDialogTxt.FileName, Encoding.UTF8);
-                    Properties.Settings.Default.UserMiscPath = openFileDialogTxt.InitialDirectory;
+                    Properties.Settings.Default.UserMiscPath = Path.GetDirectoryName(openFileDialogTxt.FileName);
                 }
                 catch
                 {

@@ -49,7 +49,7 @@ namespace Zendelia.Register
         }
 
         public object SelectedObject
-        { get { return propertyGrid.SelectedObject; } set { propertyGrid.SelectedObject = value; } }
+        { get { return propertyGrid.SelectedObject; } set { propertyGrid.SelectedObject = value; propertyGrid.Refresh(); } }
 
         private void tsMenuReset_Click(object sender, EventArgs e)
         {
