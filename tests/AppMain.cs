@@ -23,7 +23,6 @@ namespace Tests
 			p.SystemID1 = new SystemID();
 			p.SystemID2 = new SystemID();
 			SetupForm.SysProfils = new List<SysProfil> { p };
-			Directory.CreateDirectory(Path.GetDirectoryName(SetupForm.profilFilename)); // as mainForm's constructor
 			SetupForm.SaveSysProfils();
 			mainForm f = new mainForm();
 			f.Show();
