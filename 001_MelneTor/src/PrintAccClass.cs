@@ -70,6 +70,13 @@ namespace MelneTor {
 		}
 
 		private void prnDoc_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
+			// Mono's printer page (it has no clip area) draws text in points but shapes in 1/100 inch:
+			// drawing all in points scaled to 1/100 inch makes them agree.
+			if (e.Graphics.VisibleClipBounds.IsEmpty) {
+				e.Graphics.PageUnit = System.Drawing.GraphicsUnit.Point;
+				e.Graphics.ResetTransform(); // the same Graphics serves every page
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			}
 			this.printHeader.PrintRecF = new System.Drawing.RectangleF((float)e.MarginBounds.X, (float)e.MarginBounds.Y, (float)e.MarginBounds.Width, (float)e.MarginBounds.Height);
 			this.printHeader.PrintHeader_PrintPage(e.Graphics, false);
 			// The rectangle is copied after the header has been drawn, so all registers use the

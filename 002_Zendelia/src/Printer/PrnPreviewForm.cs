@@ -48,6 +48,8 @@ namespace Zendelia.Printer{
             this.printDialog = printDialog;
             // The dialog must already hold a document; every later step reads this one.
             printDoc = printDialog.Document;
+            // Mono's preview control leaves its own controller on the document: start from the standard one.
+            printDoc.PrintController = new StandardPrintController();
             // No refresh or zoom is needed yet, because the control is only just getting its
             // document.
             setPageFromPrinter(false);
@@ -150,6 +152,7 @@ namespace Zendelia.Printer{
             // reloaded.
             if (result == DialogResult.OK){
                 // Print user pressed "Print"
+                printDoc.PrintController = new StandardPrintController();
                 printDoc.Print();
             }
             else
