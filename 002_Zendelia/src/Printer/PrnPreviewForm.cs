@@ -8,6 +8,7 @@ namespace Zendelia.Printer{
         // http://www.developerfusion.com/article/84436/mastering-the-system-printing-namespace-vbnet/3/
         private PrintDialog printDialog;
         private PrintDocument printDoc;
+        private PrintController printController;
 
         private enum ViewMode {
             // The primary page only
@@ -48,8 +49,10 @@ namespace Zendelia.Printer{
             this.printDialog = printDialog;
             // The dialog must already hold a document; every later step reads this one.
             printDoc = printDialog.Document;
-            // Mono's preview control leaves its own controller on the document: start from the standard one.
-            printDoc.PrintController = new StandardPrintController();
+            // Mono's preview control leaves its own controller on the document: printing and the next
+            // preview use the document's own one again.
+            printController = printDoc.PrintController;
+            FormClosed += delegate { printDoc.PrintController = printController; };
             // No refresh or zoom is needed yet, because the control is only just getting its
             // document.
             setPageFromPrinter(false);
@@ -152,7 +155,7 @@ namespace Zendelia.Printer{
             // reloaded.
             if (result == DialogResult.OK){
                 // Print user pressed "Print"
-                printDoc.PrintController = new StandardPrintController();
+                printDoc.PrintController = printController;
                 printDoc.Print();
             }
             else
