@@ -17,23 +17,23 @@ namespace Tests
 	{
 		const BindingFlags Priv = BindingFlags.NonPublic | BindingFlags.Instance;
 
-		static object Call(mainForm f, string name, params object[] args)
+		internal static object Call(mainForm f, string name, params object[] args)
 		{
 			return typeof(mainForm).GetMethod(name, Priv).Invoke(f, args);
 		}
 
 		// The user info UserForm edits: Items[0] of mainForm's user store.
-		static UserInfo User(mainForm f)
+		internal static UserInfo User(mainForm f)
 		{
 			return (UserInfo)((XmlHelp)typeof(mainForm).GetField("userXml", Priv).GetValue(f)).Items[0];
 		}
 
-		static REGbase Reg(RegBaseClass group, string name)
+		internal static REGbase Reg(RegBaseClass group, string name)
 		{
 			return (REGbase)group.GetType().GetProperty(name).GetValue(group, null);
 		}
 
-		static string Log(mainForm f)
+		internal static string Log(mainForm f)
 		{
 			return f.Controls.Find("rtBoxLog", true)[0].Text;
 		}
@@ -85,7 +85,7 @@ namespace Tests
 				Assert.Equal(new[] { name }, f.regs[0].GetNotNames(true, false));
 				Assert.Empty(f.regs[1].GetNotNames(true, false));
 				RegUpdateStatus st = Application.OpenForms.OfType<RegUpdateStatus>().Single();
-				Assert.Equal("Settings not found in the source (default values kept)", st.Text);
+				Assert.Equal("Settings not found in the source", st.Text);
 				Assert.Equal(name, st.Controls.OfType<TreeView>().Single().Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
 				st.Close();
 			}

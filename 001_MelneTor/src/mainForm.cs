@@ -1128,8 +1128,6 @@ namespace MelneTor
         private void menuHelpWeb_Click(object sender, EventArgs e)
         {
             // The culture name chooses between the two sites.
-            try
-            {
             if (Thread.CurrentThread.CurrentCulture.Name == "hu-HU")
             {
                 Process.Start("http://hu.velberia.example/");
@@ -1137,12 +1135,6 @@ namespace MelneTor
             else
             {
                 Process.Start("http://www.velberia.example/");
-            }
-            }
-            catch (Exception exp)
-            {
-                // No program opens the link (Mono here): tell it, as menuHelpFolder_Click does.
-                MessageBox.Show(exp.Message);
             }
         }
 
