@@ -20,8 +20,11 @@ namespace Tests
 			MelneTor.Properties.Settings.Default.Language = "en-US";
 			SysProfil p = new SysProfil("Test profile");
 			p.SysPath = userDir;
-			p.SystemID1 = new SystemID();
-			p.SystemID2 = new SystemID();
+			// Sys, frequency 0x1234, options 3, ClientIDs 9 and 8, then the check bytes.
+			p.SystemID1 = new SystemID(new byte[] { 1, 0x34, 0x12, 3, 0, 9, 0, 0, 0 });
+			p.SystemID2 = new SystemID(new byte[] { 2, 0x34, 0x12, 3, 0, 8, 0, 0, 0 });
+			p.UserKey1 = 0x0506;
+			p.UserKey2 = 0x0708;
 			SetupForm.SysProfils = new List<SysProfil> { p };
 			SetupForm.SaveSysProfils();
 			mainForm f = new mainForm();

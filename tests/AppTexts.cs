@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading;
 using Xunit;
 using Zendelia.Resource;
 
@@ -19,6 +20,8 @@ namespace Tests
 		public AppTexts()
 		{
 			LocalizeHelp.InicResource("MelneTor", LngPath);
+			// Every main window loads its news feed on a pool thread, which waits for the network here.
+			ThreadPool.SetMinThreads(32, 32);
 		}
 	}
 }

@@ -1,10 +1,15 @@
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using MelneTor;
 using Xunit;
 using Zendelia;
 using Zendelia.DebugTrace;
 using Zendelia.FW.Hdl;
 using Zendelia.hide;
+using Zendelia.Register;
 
 namespace Tests
 {
@@ -25,57 +30,187 @@ namespace Tests
 			foreach (string t in texts) CommandTests.Reply(os, t);
 		}
 
-		// XOR-coded module block: start key, then each byte XORed with the key raised by 199.
-		private static string Xor(byte key, params byte[] bytes)
+		// The step after a handler's connect check: a SysComm on the main window's control (as
+		// os18Control_PortOpen makes it) reads the module's profile for the handler's callback.
+		private static void Ident(mainForm f, string callBack)
 		{
-			string s = key.ToString("X2");
-			foreach (byte b in bytes) { key += 199; s += ((byte)(b ^ key)).ToString("X2"); }
-			return s;
+			SysComm sc = new SysComm(f.os18Control);
+			typeof(mainForm).GetField("sysComm", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, sc);
+			sc.CommGetSysProfil((SysComm.CallBackEnd)Delegate.CreateDelegate(typeof(SysComm.CallBackEnd), f, callBack));
 		}
 
-		// Replies to @RA, @RB, @M and @G; returns what the end callback got.
-		private static bool? Identify(Os18Control os, SysComm sc, string ra)
+		// The module's replies to @RA, @RB, @M and @G: profile p, limits that just fit the current
+		// profile, no error code, accounts A = accA and B = 16.
+		private static void Module(mainForm f, SysProfil p, int accA)
 		{
-			bool? got = null;
-			sc.CommGetSysProfil((isOk, t) => got = isOk && t == sc.SysProf);
-			Reply(os, ra, Xor(0x77, 1, 0x34, 0x12, 3, 0, 9, 0, 0, 0, 8, 0),
-				Xor(0x20, 0x78, 0x56, 0x34, 0x12, 0xFF, 3, 0x10, 0x27, 0x20, 0x4E, 7, 0, 0, 0, 0, 4), "000A0010");
-			return got;
+			SystemID cur = SetupForm.CurrentSysProfil.SystemID1;
+			byte[] lim = { 0x78, 0x56, 0x34, 0x12, (byte)cur.Options, (byte)(cur.Options >> 8), (byte)cur.Freq, (byte)(cur.Freq >> 8),
+				(byte)cur.Freq, (byte)(cur.Freq >> 8), 0, 0, 0, 0, 0, (byte)RegBaseClass.verMax };
+			Reply(f.os18Control, Block(p.SystemID1, p.UserKey1), Block(p.SystemID2, p.UserKey2),
+				SysComm.bytesToMessXor(lim, true), accA.ToString("X4") + "0010");
+		}
+
+		private static string Block(SystemID id, int key)
+		{
+			byte[] b = new byte[11];
+			id.ByteBlokk.CopyTo(b, 0);
+			b[9] = (byte)key;
+			b[10] = (byte)(key >> 8);
+			return SysComm.bytesToMessXor(b, true);
+		}
+
+		// Queues an empty command, which COMM runs without sending; its callback copies the commands
+		// queued behind it, so a batch is seen before its first command goes out.
+		private static List<string> Next(Os18Control os)
+		{
+			List<string> sent = new List<string>();
+			FieldInfo q = typeof(Command).GetField("CommandQ", BindingFlags.NonPublic | BindingFlags.Instance);
+			os.COMM.SendAsync("", r => sent.AddRange(((Queue<AsyncCommand>)q.GetValue(os.COMM)).Select(c => c.comm).Where(c => c != "")), null);
+			return sent;
+		}
+
+		// The main window with its log cleared (the log file is kept from window to window).
+		internal static mainForm Open()
+		{
+			string dir;
+			mainForm f = AppMain.Open(out dir);
+			ProgramJobsBTests.Call(f, "menuLogClear_Click", null, null);
+			return f;
+		}
+
+		// A user file for account 12 (AlarmCode1 0x22), saved and loaded as mainForm does.
+		private static mainForm OpenWithUser()
+		{
+			mainForm f = Open();
+			ProgramJobsBTests.User(f).Accont = 12;
+			ProgramJobsBTests.User(f).UserName = "Alice";
+			ProgramJobsBTests.Reg(f.regs[0], "AlarmCode1").Val = 0x22;
+			ProgramJobsBTests.Call(f, "saveUser");
+			ProgramJobsBTests.Call(f, "loadUser", 12);
+			return f;
 		}
 
 		[Fact]
-		public void IdentificationDecodesProfileLimitsAndAccounts()
+		public void PortOpenIdentifiesTheModuleAndLoadsItsUser()
 		{
-			Os18Control os = NewControl();
-			SysComm sc = new SysComm(os);
-			Assert.True(Identify(os, sc, Xor(0x10, 1, 0x34, 0x12, 3, 0, 2, 1, 0, 0, 6, 5)));
-			Assert.Equal(new object[] { 0x0102, 0x0506, 9, 8, 0x1234 }, new object[] { (int)sc.SysProf.SystemID1.ClientID,
-				(int)sc.SysProf.UserKey1, (int)sc.SysProf.SystemID2.ClientID, (int)sc.SysProf.UserKey2, (int)sc.SysProf.SystemID1.Freq });
-			Assert.Equal(new[] { 0x12345678, 0x03FF, 10000, 20000, 7, 4, 10, 16 }, new[] { (int)sc.SerialNumber, sc.OptionLimits,
-				sc.FreqMin, sc.FreqMax, sc.ErrorCode, sc.HwRegVer, sc.AccontA, sc.AccontB });
+			mainForm f = OpenWithUser();
+			try
+			{
+				UserInfo u = ProgramJobsBTests.User(f);
+				u.UserName = "";
+				SysProfil other = new SysProfil("other") { SystemID1 = new SystemID(new byte[] { 1, 2, 3, 4, 5, 77, 0, 0, 0 }) };
+				other.SystemID2 = other.SystemID1;
+				Ident(f, "callBackPortOpenEnd");
+				Module(f, other, 12);
+				Assert.Contains("The module belongs to other systems (client IDs 77, 77).", ProgramJobsBTests.Log(f));
+				Ident(f, "callBackPortOpenEnd");
+				Reply(f.os18Control, "!ERR", "", "", "");
+				Assert.Contains("The module could not be identified.", ProgramJobsBTests.Log(f));
+				Assert.Equal("", u.UserName);
+
+				Ident(f, "callBackPortOpenEnd");
+				Module(f, SetupForm.CurrentSysProfil, 12);
+				Assert.Contains("SN:12345678, CLID:9,8", ProgramJobsBTests.Log(f));
+				Assert.Equal("Alice", u.UserName);
+				Assert.EndsWith("User 0012 loaded.", ProgramJobsBTests.Log(f).TrimEnd());
+			}
+			finally { f.Close(); }
 		}
 
 		[Fact]
-		public void IdentificationErrorReplyFails()
+		public void ReadPutsTheModuleBytesInTheProgramsRegisters()
 		{
-			Os18Control os = NewControl();
-			SysComm sc = new SysComm(os);
-			Assert.False(Identify(os, sc, "!ERR"));
-			Assert.False(sc.IsSysGet);
+			mainForm f = OpenWithUser();
+			try
+			{
+				// The module's memory: the user's settings with AlarmCode1 0x33.
+				Regs mem = new Regs(null);
+				mem.InicProtocol(256, "R", "W", 4, true);
+				ProgramJobsBTests.Reg(f.regs[0], "AlarmCode1").Val = 0x33;
+				foreach (RegBaseClass r in f.regs) r.WriteByteArray(mem);
+				ProgramJobsBTests.Reg(f.regs[0], "AlarmCode1").Val = 0x22;
+
+				Ident(f, "callBackHwRead1");
+				List<string> reads = Next(f.os18Control);
+				Module(f, SetupForm.CurrentSysProfil, 7);
+				foreach (string r in reads)
+				{
+					int a = Convert.ToInt32(r.Substring(1, 2), 16);
+					Reply(f.os18Control, string.Concat(Enumerable.Range(a, 4).Select(i => mem[i & 0xFF].ToString("X2"))));
+				}
+				Assert.Equal(0x33u, ProgramJobsBTests.Reg(f.regs[0], "AlarmCode1").Val);
+				Assert.Contains("Settings of account 0007 read from the module.", ProgramJobsBTests.Log(f));
+			}
+			finally { f.Close(); }
 		}
 
 		[Fact]
-		public void ReadRegistersFillsTheGroup()
+		public void WriteSendsTheProfileAccountAndRegistersOfTheLoadedUser()
 		{
-			Os18Control os = NewControl();
-			bool? end = null;
-			os.RegsReadEnd += (s, isOk) => end = isOk;
-			os.REG.ReadHw(true);
-			Reply(os, "5A341200", "14000000"); // R00 and R05, four bytes each
-			Assert.True(end);
-			TestGroup g = new TestGroup();
-			g.ReadByteArray(os.REG);
-			Assert.Equal(new uint[] { 0x5A, 0x1234, 5 }, new[] { g.A.Val, g.Word.Val, g.High.Val });
+			mainForm f = OpenWithUser();
+			try
+			{
+				Ident(f, "callBackHwWrite1");
+				List<string> put = Next(f.os18Control);
+				Module(f, SetupForm.CurrentSysProfil, 12);
+				List<string> writes = Next(f.os18Control);
+				Reply(f.os18Control, "", "", ""); // @WA, @WB, @P
+				Reply(f.os18Control, writes.Select(w => "").ToArray());
+				Assert.Contains("Account 0012 written to the module.", ProgramJobsBTests.Log(f));
+
+				SysProfil p = SetupForm.CurrentSysProfil;
+				byte[][] ids = { new byte[11], new byte[11] };
+				for (int i = 0; i < 2; i++)
+				{
+					Assert.StartsWith(i == 0 ? "@WA" : "@WB", put[i]);
+					Assert.True(SysComm.messXorToBytes(put[i].Substring(3), ids[i], true));
+				}
+				Assert.Equal(p.SystemID1.ByteBlokk.Concat(new byte[] { 6, 5 }), ids[0]);
+				Assert.Equal(p.SystemID2.ByteBlokk.Concat(new byte[] { 8, 7 }), ids[1]);
+				Assert.StartsWith("@P", put[2]);
+				Assert.Equal(new[] { 12, 12 }, new[] { Convert.ToInt32(put[2].Substring(2, 4), 16), Convert.ToInt32(put[2].Substring(6), 16) });
+
+				// The W lines (address, then bytes) as the module stores them, read back into a group.
+				Regs mem = new Regs(null);
+				mem.InicProtocol(256, "R", "W", 4, true);
+				foreach (string w in writes)
+					for (int i = 3; i < w.Length; i += 2)
+						mem[Convert.ToInt32(w.Substring(1, 2), 16) + i / 2 - 1] = Convert.ToByte(w.Substring(i, 2), 16);
+				RegBaseClass back = (RegBaseClass)f.regs[0].Clone();
+				back.AllRestoreAbsDef(true);
+				back.ReadByteArray(mem);
+				Assert.Equal(0x22u, ProgramJobsBTests.Reg(back, "AlarmCode1").Val);
+			}
+			finally { f.Close(); }
+		}
+
+		[Fact]
+		public void SpecHwRestartsTimeLimitAndClearsProfile()
+		{
+			mainForm f = Open();
+			try
+			{
+				Ident(f, "callBackHwTLimit1");
+				List<string> sent = Next(f.os18Control);
+				Module(f, SetupForm.CurrentSysProfil, 12);
+				Reply(f.os18Control, "");
+				Assert.Equal(new[] { "L" }, sent);
+				Assert.Contains("SN:12345678, User:12,16", ProgramJobsBTests.Log(f));
+				Assert.EndsWith("Time limit restarted.", ProgramJobsBTests.Log(f).TrimEnd());
+
+				Ident(f, "callBackHwTLimit1");
+				Module(f, SetupForm.CurrentSysProfil, 12);
+				Reply(f.os18Control, "!ERR");
+				Assert.EndsWith("Writing the module aborted.", ProgramJobsBTests.Log(f).TrimEnd());
+
+				Ident(f, "callBackClrProf");
+				sent = Next(f.os18Control);
+				Module(f, SetupForm.CurrentSysProfil, 12);
+				Reply(f.os18Control, "", "");
+				Assert.Equal(new[] { "+W850000", "+W900000" }, sent);
+				Assert.EndsWith("Profile cleared in the module.", ProgramJobsBTests.Log(f).TrimEnd());
+			}
+			finally { f.Close(); }
 		}
 
 		[Fact]
@@ -93,18 +228,6 @@ namespace Tests
 		private static SysProfil Profile()
 		{
 			return new SysProfil("t") { SystemID1 = new SystemID(new byte[9]), SystemID2 = new SystemID(new byte[9]) };
-		}
-
-		[Fact]
-		public void WriteProfileThenRegisters()
-		{
-			Os18Control os = NewControl();
-			bool? put = null, end = null;
-			os.RegsWriteEnd += (s, isOk) => end = isOk;
-			new SysComm(os).CommPutSysProfil(Profile(), 10, 300, (isOk, t) => { put = isOk; os.REG.WriteHW(true); });
-			Reply(os, "", "", "", "", ""); // @WA, @WB, @P, W00, W05
-			Assert.True(put);
-			Assert.True(end);
 		}
 
 		[Fact]

@@ -91,6 +91,14 @@ namespace MelneTor
                 MessForm.Show(loc.Loc("MsgBox_ConnectAbort"));
                 return;
             }
+            Run(os);
+        }
+
+        /// <summary>
+        /// Runs the commands of the ticked presets on the connected module and logs each.
+        /// </summary>
+        internal void Run(Os18Control os)
+        {
             foreach (RegCommClass c in listComms.CheckedItems)
             {
                 foreach (string comm in c.Comms)
