@@ -40,13 +40,13 @@ namespace Tests
 		}
 
 		// The module's replies to @RA, @RB, @M and @G: profile p, limits that just fit the current
-		// profile, no error code, accounts A = accA and B = 16.
-		private static void Module(mainForm f, SysProfil p, int accA)
+		// profile, no error code, accounts A = accA and B = 16; blockA replaces the @RA reply.
+		private static void Module(mainForm f, SysProfil p, int accA, string blockA = null)
 		{
 			SystemID cur = SetupForm.CurrentSysProfil.SystemID1;
 			byte[] lim = { 0x78, 0x56, 0x34, 0x12, (byte)cur.Options, (byte)(cur.Options >> 8), (byte)cur.Freq, (byte)(cur.Freq >> 8),
 				(byte)cur.Freq, (byte)(cur.Freq >> 8), 0, 0, 0, 0, 0, (byte)RegBaseClass.verMax };
-			Reply(f.os18Control, Block(p.SystemID1, p.UserKey1), Block(p.SystemID2, p.UserKey2),
+			Reply(f.os18Control, blockA ?? Block(p.SystemID1, p.UserKey1), Block(p.SystemID2, p.UserKey2),
 				SysComm.bytesToMessXor(lim, true), accA.ToString("X4") + "0010");
 		}
 
@@ -106,6 +106,9 @@ namespace Tests
 				Ident(f, "callBackPortOpenEnd");
 				Reply(f.os18Control, "!ERR", "", "", "");
 				Assert.Contains("The module could not be identified.", ProgramJobsBTests.Log(f));
+				Assert.Equal("", u.UserName);
+				Ident(f, "callBackPortOpenEnd");
+				Module(f, SetupForm.CurrentSysProfil, 12, "0"); // profile A that does not decode
 				Assert.Equal("", u.UserName);
 
 				Ident(f, "callBackPortOpenEnd");

@@ -53,6 +53,7 @@ namespace Tests
 				Call(f, "saveUser");
 				Assert.True(File.Exists(Path.Combine(dir, "RenteLio0012.xacc")));
 				Assert.Equal(1, UserForm.GetUserAcconts(SetsAppl.XML.UserFilePath, null)[12]);
+				Assert.Equal(new[] { "0012 - Alice" }, UserForm.GetUserNames(dir, true));
 
 				u.UserName = "";
 				Reg(f.regs[0], "AlarmCode1").Val = 0x11;

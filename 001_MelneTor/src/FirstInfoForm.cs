@@ -21,8 +21,8 @@ namespace MelneTor
         {
             // The button's DialogResult is OK, so a modally shown window closes with OK once
             // SetupForm returns.
-            SetupForm setupform = new SetupForm();
-            setupform.ShowDialog();
+            using (SetupForm setupform = new SetupForm())
+                setupform.ShowDialog();
         }
 
         private string ConvCRLF(string msg)
@@ -46,7 +46,7 @@ namespace MelneTor
         {
             string subject = "<SYSTEM KEY?>";
             string body = loc.Loc("Mail_BodyUserTabla");
-            System.Diagnostics.Process.Start("mailto:support@vendor.example?subject=" + subject + "&body=" + body);
+            System.Diagnostics.Process.Start("mailto:support@vendor.example?subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(ConvCRLF(body)));
         }
     }
 }

@@ -130,6 +130,7 @@ namespace MelneTor
                     options.Password = log.Crypt;
                 else
                     options.Password = null;
+                log.Dispose();
                 if (options.Password == null)
                 {
                     // Unchecking here re-enters this handler through the else branch, which clears

@@ -95,8 +95,8 @@ namespace MelneTor
             Stream stream = new FileStream(profilFilename, FileMode.Create, FileAccess.Write, FileShare.None);
             // Everything reachable from SysProfils is written, so SystemID must stay serializable
             // and within the binder's allowed assemblies.
-            formatter.Serialize(stream, SysProfils);
-            stream.Close();
+            try { formatter.Serialize(stream, SysProfils); }
+            finally { stream.Close(); }
             }
 
         /// <summary>
@@ -112,8 +112,8 @@ namespace MelneTor
                 // SysProfils is replaced by a new list, so CurrentSysProfil and other references
                 // taken earlier no longer point into it; a file whose root is not a
                 // List<SysProfil> throws InvalidCastException.
-                SysProfils = (List<SysProfil>)formatter.Deserialize(stream);
-                stream.Close();
+                try { SysProfils = (List<SysProfil>)formatter.Deserialize(stream); }
+                finally { stream.Close(); }
                 }
             else
                 SysProfils.Clear();

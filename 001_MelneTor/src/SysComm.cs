@@ -97,6 +97,7 @@ namespace MelneTor {
 						sysProf.SystemID1 = sid;
 						sysProf.UserKey1 = BytesToUint16(buff, 9);
 					}
+					else isSysGetErr = true;
 				}
 				else {
 					if (messXorToBytes(res.mess, buff, true)) {
@@ -104,6 +105,7 @@ namespace MelneTor {
 						sysProf.SystemID2 = sid;
 						sysProf.UserKey2 = BytesToUint16(buff, 9);
 					}
+					else isSysGetErr = true;
 				}
 
 				isSysProfGet = true;

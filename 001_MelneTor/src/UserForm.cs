@@ -159,6 +159,7 @@ namespace MelneTor
             Zendelia.hide.XmlHelp tempXml = new Zendelia.hide.XmlHelp(SetsAppl.XML.UserRootName);
 
             UserInfo user = new UserInfo("", "");
+            tempXml.Items = new Zendelia.hide.IXmlStore[] { user };
 
             // There is one slot per matched file. A slot whose file name gives no accont stays
             // null.
@@ -277,6 +278,7 @@ namespace MelneTor
             // Pattern path and window size are taken back whatever the editor returned.
             Properties.Settings.Default.PatternPath = regEditForm.PatternPath;
             Properties.Settings.Default.RegEditForm_Size = regEditForm.Size;
+            regEditForm.Dispose();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -337,11 +339,12 @@ namespace MelneTor
             {
                 try
                 {
-                    // UTF-8 matches the encoding used for loading. Write errors are swallowed.
+                    // UTF-8 matches the encoding used for loading. Write errors are shown.
                     File.WriteAllText(saveFileDialogTxt.FileName, textBoxUserInfo.Text, Encoding.UTF8);
                 }
-                catch
+                catch (Exception exp)
                 {
+                    Zendelia.Control.MessForm.Show(exp.Message);
                 }
             }
         }
