@@ -36,6 +36,23 @@ namespace Tests
             Assert.False(p0.Visible);
         }
 
+        class PaintLine : Line
+        {
+            public void Paint(Graphics g) { OnPaint(new PaintEventArgs(g, ClientRectangle)); }
+        }
+
+        [Fact]
+        public void LinePaintLeavesThePaintGraphicsToItsOwner()
+        {
+            PaintLine l = new PaintLine { Size = new Size(150, 20), Text = "Group" };
+            using (Bitmap b = new Bitmap(150, 20))
+            using (Graphics g = Graphics.FromImage(b))
+            {
+                l.Paint(g);
+                g.FillRectangle(Brushes.Red, 0, 0, 1, 1); // the paint event's owner draws on
+            }
+        }
+
         class Bar : OutlookBar
         {
             public void Press(int y) { OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 5, y, 0)); }

@@ -85,6 +85,23 @@ namespace Tests
         }
 
         [Fact]
+        public void DrawTextTab_LineRunsMidTextFromTheTextToTheBoxEnd()
+        {
+            using (Bitmap bmp = new Bitmap(500, 300))
+            using (Graphics g = Graphics.FromImage(bmp))
+            using (Font font = new Font(FontFamily.GenericSansSerif, 10))
+            {
+                g.Clear(Color.White);
+                Zendelia.Printer.PrnDrawTextBox b = new Zendelia.Printer.PrnDrawTextBox(g, new RectangleF(20, 50, 400, 200));
+                b.DrawTextTab("A", new Zendelia.Printer.PrnTab(20, 400, Zendelia.Printer.PrnTab.Align.LEFT, font, Brushes.Black),
+                    Zendelia.Printer.PrnDrawTextBox.Design.LINE, Pens.Black);
+                // the line near the box's right end (x 20..420), at half the text's height
+                int dark = Enumerable.Range(0, 300).First(y => bmp.GetPixel(410, y).R < 128);
+                Assert.InRange(dark, 50 + b.BoxF.Height / 2 - 1, 50 + b.BoxF.Height / 2 + 1);
+            }
+        }
+
+        [Fact]
         public void PrintRegsClass_PrintsGroupAndAsksSecondPageWhenFull()
         {
             using (Bitmap bmp = new Bitmap(400, 300))

@@ -261,7 +261,25 @@ namespace Tests
 			File.WriteAllLines(path, new[] { ";Ver\t_12", ":0A1", ":" });
 			Assert.False(fw.LoadFile(path));
 			Assert.Equal(FwType.NONE, fw.HdlType);
+			File.WriteAllLines(path, new[] { ";Ver\t_13", ":0A1B" }); // no end mark
+			Assert.False(fw.LoadFile(path));
+			File.WriteAllLines(path, new[] { ";Ver\t1.10.0", ":" });
+			Assert.Equal(VersionInfo.VerCmpStat.HW_NEW, new VersionInfo("RL3 v2.0.1").CmpHdlVersion(path));
 			File.Delete(path);
+		}
+
+		[Fact]
+		public void HardwareComboListsEnabledEntriesAndSelectsTheirSettings()
+		{
+			Os18Control os = new Os18Control();
+			MethodInfo load = typeof(Os18Control).GetMethod("Os18Control_Load", BindingFlags.NonPublic | BindingFlags.Instance);
+			OShardware off = new OShardware { DispName = "Off", Enable = false, VerName = "OFF", PortSpeed = 1200 };
+			os.OShardwares = new[] { off, new OShardware { DispName = "On", VerName = "ON", PortSpeed = 19200 } };
+			load.Invoke(os, new object[] { null, null });
+			Assert.Equal(new object[] { 1, "ON", 19200 }, new object[] { os.SelectOsHardware, os.VerName, os.PortSpeed });
+
+			os.OShardwares = new[] { off }; // nothing to list
+			load.Invoke(os, new object[] { null, null });
 		}
 
 		[Fact]
@@ -279,6 +297,21 @@ namespace Tests
 			Assert.Equal(0.032, first.AbsTime_ms, 6);
 			Assert.Equal(2.08, rec.AbsTime_ms, 6);
 			Assert.EndsWith("v=1234", rec.ToString());
+
+			// 2 ms steps of a 16-bit counter: the wrap from FFFF to 0001 is 4 ms
+			TraceRecord.precTime = false;
+			try
+			{
+				TraceRecord.ResetTimes();
+				first = new TraceRecord(new byte[] { 0, 0xFF, 0xFF, 0 }, traces);
+				rec = new TraceRecord(new byte[] { 0, 0, 1, 0 }, traces);
+				Assert.Equal(4.0, rec.AbsTime_ms - first.AbsTime_ms, 6);
+			}
+			finally { TraceRecord.precTime = true; }
+
+			// an empty list copies nothing to the clipboard
+			using (FormTrace form = new FormTrace(os.DBG.TraceQ))
+				typeof(FormTrace).GetMethod("menuFileExpClipb_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
 		}
 
 		[Fact]
@@ -292,6 +325,11 @@ namespace Tests
 				new object[] { cid.evType, cid.accont, cid.evQualifier, cid.eventCode, cid.group, cid.zone });
 			Assert.Equal(new object[] { SurguardEvent.EvType.E42, 1, 1234, 0xA3, 3, 2 },
 				new object[] { rep.evType, rep.recId, rep.accont, rep.eventCode, rep.repRecId, rep.repTerero });
+
+			// RSSI info (network message 50h): 3-byte entries, a 2-byte rest left out; a message cut
+			// after its marker is a bad line
+			Assert.Contains("[RSSI INFO: 1:10.5]", new SurguardEvent("[RRR011234-----0A0312 H5001002A3412]").ToString());
+			Assert.False(new SurguardEvent("[RRR011234-----0A0312 H]").IsOk);
 		}
 	}
 }

@@ -108,7 +108,8 @@ namespace Tests
 			string file = Path.GetTempFileName();
 			File.WriteAllText(file, "<HelpGroup><defLng>" + defLng + "</defLng><lngs><HelpLng><lng>en-US</lng><items>"
 				+ "<HelpItem><menu>Manual</menu><path>manual.pdf</path></HelpItem>"
-				+ "<HelpItem><menu>===</menu><path>-</path></HelpItem></items></HelpLng></lngs></HelpGroup>");
+				+ "<HelpItem><menu>===</menu><path>-</path></HelpItem>"
+				+ "<HelpItem><menu>Site</menu><path>https://www.velberia.example/</path></HelpItem></items></HelpLng></lngs></HelpGroup>");
 			return file;
 		}
 
@@ -120,6 +121,7 @@ namespace Tests
 			Assert.Equal(Path.GetDirectoryName(file) + @"\manual.pdf", items[0].Tag);
 			Assert.NotNull(items[0].Image); // pdf icon
 			Assert.IsType<ToolStripSeparator>(items[1]);
+			Assert.Equal("https://www.velberia.example/", items[2].Tag); // a web link stays as given
 			File.Delete(file);
 		}
 

@@ -105,18 +105,20 @@ namespace Zendelia
                 else ZENDELIA.SyncObject.Invoke(callBack, new object[] {result});
             }
             Thread.Sleep(10);
+            AsyncCommand c;
             lock(this) 
             {
                 // State is cleared after the callback, so the callback cannot start a new send
-                // directly; anything it submits is queued and sent below.
+                // directly; anything it submits is queued and sent below. A queued command keeps
+                // the state busy, so SendAsync on another thread queues behind it.
                 statM=hide.StatM.OFF;
                 callBack=null;
+                if (CommandQ.Count == 0) return;
+                c = CommandQ.Dequeue();
+                statM = hide.StatM.WAIT;
+                timer100m = 0;
             }
-            if (CommandQ.Count > 0)
-            {
-                AsyncCommand c = CommandQ.Dequeue();
-                send(c.comm, c.callBack, c.temp);
-            }
+            send(c.comm, c.callBack, c.temp);
         }
 
         public bool SendAsync(string comm, CallBackReturn callBack,object temp)
@@ -124,23 +126,27 @@ namespace Zendelia
             // Returns false when QLEN commands are already queued; the command is then dropped.
             if (CommandQ.Count < QLEN)
             {
-                if (IsFree)
+                AsyncCommand c;
+                lock (this)
                 {
-                    send(comm, callBack, temp);
-                    return true;
-                }
-                else
-                {
-                    AsyncCommand c;
-                    lock (this)
+                    // Checked and claimed (or queued) in one step, so a reply ending on another
+                    // thread cannot send at the same time.
+                    if (IsFree)
+                    {
+                        statM = hide.StatM.WAIT;
+                        timer100m = 0;
+                    }
+                    else
                     {
                         c.comm = comm;
                         c.callBack = callBack;
                         c.temp = temp;
                         CommandQ.Enqueue(c);
+                        return true;
                     }
-                    return true;
                 }
+                send(comm, callBack, temp);
+                return true;
             }
             return false;
         }

@@ -72,6 +72,10 @@ namespace Zendelia
 			{
 				components.Dispose();
 			}
+			if (disposing)
+			{
+				serialPort.Dispose(); // closes the port
+			}
 			base.Dispose(disposing);
 		}
 
@@ -88,9 +92,10 @@ namespace Zendelia
 				for (int i = 0; i < osHardwares.Length; i++)
 				{
 					if (osHardwares[i].Enable)
-						tsComboBoxHardware.Items.Add(osHardwares[i].DispName);
+						tsComboBoxHardware.Items.Add(osHardwares[i]); // shown by its DispName
 				}
-				tsComboBoxHardware.SelectedIndex = 0;
+				if (tsComboBoxHardware.Items.Count > 0)
+					tsComboBoxHardware.SelectedIndex = 0;
 			}
 			EndInic = true;
 		}
@@ -103,8 +108,8 @@ namespace Zendelia
 		{
 			if (tsComboBoxHardware.SelectedIndex >= 0)
 			{
-				// The combo index is used directly as the index into osHardwares.
-				SelectOsHardware = tsComboBoxHardware.SelectedIndex;
+				// Disabled entries are not listed, so the chosen entry is looked up in osHardwares.
+				SelectOsHardware = Array.IndexOf(osHardwares, tsComboBoxHardware.SelectedItem);
 				if (EndInic)
 					eventHwInicModify();
 			}
@@ -528,8 +533,7 @@ namespace Zendelia
 		public bool EnableOldCommand
 		{
 			get { return enableOldCommand; }
-			// Only the receive header depends on this flag. The send header changes only through
-			// OldSendHeaderChar.
+			// Both headers follow this flag, as OldRecHeaderChar and OldSendHeaderChar set them.
 			set 
 			{
 				enableOldCommand = value;
@@ -537,6 +541,7 @@ namespace Zendelia
 					COMM.RecHeaderChar = oldRecHeaderChar;
 				else 
 					COMM.RecHeaderChar = '$';
+				COMM.SendHeaderChar = enableOldCommand ? oldSendHeaderChar : '#';
 			}
 		}
 
@@ -1172,7 +1177,7 @@ namespace Zendelia
 			tsLabel.Text = sortPortName(portName);
 			if(tsComboBoxPortName.Enabled == true)
 			{
-				OpenPort(true);
+				OpenPort(!disOpenCloseEventFlag); // no dialog during the hardware search
 				tsButton_Port.HideDropDown();
 			}
 		}
@@ -1201,8 +1206,8 @@ namespace Zendelia
 			for(i = 0;i < tsComboBoxPortName.Items.Count; i++)
 			{
 				// ClosePort has re-enabled the combo box, so changing the selection already opens
-				// the port through SelectedIndexChanged. OpenPort below then finds it open and
-				// returns true.
+				// the port through SelectedIndexChanged, without the error dialog while searching.
+				// OpenPort below then finds it open and returns true.
 				tsComboBoxPortName.SelectedIndex = i;
 				tsLabel.Text = localize.Loc("Msg_HwSearch");
 				findHwStat = 0;
@@ -1268,11 +1273,11 @@ namespace Zendelia
 
 		private void tsMenu_GetHw_Click(object sender, EventArgs e)
 		{
-			// These buttons are disabled even when RegsRead has no subscriber. Only
+			// As PutHw: without a RegsRead subscriber, nothing is disabled. Only
 			// eventRegsReadEnd enables them again.
-			tsButton_Reg.Enabled = false;
-			tsButton_Port.Enabled = false;
 			if(RegsRead != null){
+				tsButton_Reg.Enabled = false;
+				tsButton_Port.Enabled = false;
 				RegsRead(sender, true);
 			}
 		}

@@ -408,9 +408,9 @@ namespace Zendelia
                 wr.Append(len.ToString());
             }
             // Starts a countdown of 100 ticks of 10 ms; the callback sets retStat to 1. If no
-            // callback arrives, the loop ends after about one second and the previous result is
-            // checked.
+            // callback arrives, the loop ends after about one second with no result, a read error.
             retStat = -100;
+            retRResult = null;
             ZENDELIA.COMM.SendAsync(wr.ToString(), callBackRR, (object)null);
             while (retStat <= 0)
             {
@@ -420,7 +420,7 @@ namespace Zendelia
                 Application.DoEvents();
                 retStat++;
             }
-            if (retRResult.Stat != ResultStat.OK)
+            if (retRResult == null || retRResult.Stat != ResultStat.OK)
             {
                 throw new Exception("Hw read error");
             }
@@ -479,6 +479,7 @@ namespace Zendelia
                 wr.Append(val.ToString("X"+len.ToString()));
             }
             retStat = -100;
+            retWResult = null;
             ZENDELIA.COMM.SendAsync(wr.ToString(), callBackWR, null);
             while (retStat <=0)
             {   // megvárja amíg megérkezik a válasz
@@ -486,7 +487,7 @@ namespace Zendelia
                 Application.DoEvents();
                 retStat++;
             }
-            if (retWResult.Stat != ResultStat.OK)
+            if (retWResult == null || retWResult.Stat != ResultStat.OK)
             {
                 throw new Exception("Hw write error");
             }

@@ -36,11 +36,10 @@ namespace Zendelia
     }
 
     /// <summary>
-    /// The DefaultValue of false does not match this string property, so the designer will never
-    /// show it as default.
+    /// Null until it is set.
     /// </summary>
     [System.ComponentModel.Description("Listában megjelenített név vagy típus")]
-    [System.ComponentModel.DefaultValue(false)]
+    [System.ComponentModel.DefaultValue(null)]
     public string DispName {
       get {
         return dispName;

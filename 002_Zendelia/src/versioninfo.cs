@@ -23,43 +23,46 @@ namespace Zendelia
       int p = ep;
       // Scans from the end; the trailing digits become sys, then the digits before each '.' become
       // minor and major.
-      while ((--p) >= 0) {
-        if( !char.IsDigit(fullname, p) ) {
-          if( fullname[p] == '.' ) {
-            // A trailing '.' with no digits after it makes int.Parse throw; the constructor does
-            // not catch this.
-            sys = int.Parse(fullname.Substring(p+1,ep - p-1));
+      // A part without digits (a trailing '.', two dots in a row) makes int.Parse throw, and the
+      // fields are reset below.
+      try {
+        while ((--p) >= 0) {
+          if( !char.IsDigit(fullname, p) ) {
+            if( fullname[p] == '.' ) {
+              sys = int.Parse(fullname.Substring(p+1,ep - p-1));
           
-            ep = p;
-            while ((--p) >= 0) {
-              if (!char.IsDigit(fullname, p))
-                if (fullname[p] == '.') {
-                  minor = int.Parse(fullname.Substring(p+1,ep - p -1));
+              ep = p;
+              while ((--p) >= 0) {
+                if (!char.IsDigit(fullname, p))
+                  if (fullname[p] == '.') {
+                    minor = int.Parse(fullname.Substring(p+1,ep - p -1));
 
-                  ep = p;
-                  while ((--p) >= 0) {
-                    if (!char.IsDigit(fullname, p)) {
-                      major = int.Parse(fullname.Substring(p + 1, ep - p -1));
+                    ep = p;
+                    while ((--p) >= 0) {
+                      if (!char.IsDigit(fullname, p)) {
+                        major = int.Parse(fullname.Substring(p + 1, ep - p -1));
 
-                      ep = p;
-                      // The name must be followed by a space at index 1 or later; with no space,
-                      // verOk stays false and everything is reset.
-                      while ((--p) > 0) {
-                        if (fullname[p] == ' ') {
-                          name = fullname.Substring(0, p);
-                          verOk = true;
-                          break;
+                        ep = p;
+                        // The name must be followed by a space at index 1 or later; with no space,
+                        // verOk stays false and everything is reset.
+                        while ((--p) > 0) {
+                          if (fullname[p] == ' ') {
+                            name = fullname.Substring(0, p);
+                            verOk = true;
+                            break;
+                          }
                         }
+                        break;
                       }
-                      break;
                     }
+                    break;
                   }
-                  break;
-                }
+              }
+              break;
             }
-            break;
           }
         }
+      } catch {
       }
       if (!verOk) {
         name = "";
@@ -96,16 +99,15 @@ namespace Zendelia
       if (!verOk) {
         return res;
       }
-      // Joins the numbers as digit text rather than adding them, e.g. 1.12 → 112, so 11.2 compares
-      // equal to 1.12.
-      string strnb = string.Format("{0}{1}", major, minor);
-      int hwVer = int.Parse(strnb);
+      // Major and minor as one number, e.g. 1.12 → 1012 and 11.2 → 11002.
+      string strnb;
+      int hwVer = major * 1000 + minor;
 
       try {
         using (StreamReader sr = new StreamReader(hdlfile)) {
           strnb = sr.ReadLine();
-          // The first line must be ";Ver\t" followed by major.minor.sys; that text is joined the
-          // same way as hwVer.
+          // The first line must be ";Ver\t" followed by major.minor.sys; major and minor are
+          // joined the same way as hwVer.
           if (strnb.IndexOf(";Ver\t") == 0) {
             string vstr;
             int p;
@@ -115,8 +117,7 @@ namespace Zendelia
               vstr = strnb.Substring(5, s-5);
               p = s + 1;
               if ((s = strnb.IndexOf('.', p)) > p) {
-                vstr += (strnb.Substring(p, s - p));
-                hl = int.Parse(vstr);
+                hl = int.Parse(vstr) * 1000 + int.Parse(strnb.Substring(p, s - p));
                 if (hl == hwVer) {
                   res = VerCmpStat.HW_EQU;
                 }
@@ -148,7 +149,7 @@ namespace Zendelia
           if (line.IndexOf(";Ver\t")==0) {
             verstr = line.Substring(5);
             line = sr.ReadLine();
-            if (line.IndexOf(";Name\t") == 0) {
+            if (line != null && line.IndexOf(";Name\t") == 0) {
               name = line.Substring(6);
             }
           }

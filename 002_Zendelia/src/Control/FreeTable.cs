@@ -145,7 +145,9 @@ namespace Zendelia.Control {
 			this.Height = row * itemSize + lwid;
 
 			// táblázat újrarajzolása
-			paintTable(this.CreateGraphics());
+			using (Graphics g = this.CreateGraphics()) {
+				paintTable(g);
+			}
 		}
 
 		/// <summary>
@@ -183,7 +185,9 @@ namespace Zendelia.Control {
 
 					// Nulla nincs
 					if (i == 0 && nullNone) {
-						graph.FillRectangle(new SolidBrush(BackColor), x, y, itemSize, itemSize);
+						using (SolidBrush b = new SolidBrush(BackColor)) {
+							graph.FillRectangle(b, x, y, itemSize, itemSize);
+						}
 					} else {
 						// Inset by one pixel so the selection frame fits around the fill.
 						graph.FillRectangle(mp[mpIdx], x + 1, y + 1, itemSize - 2, itemSize - 2);
@@ -206,9 +210,7 @@ namespace Zendelia.Control {
 			foreach (SolidBrush t in mp) {
 				t.Dispose();
 			}
-
-			// a grafikus felület felszabadítása
-			graph.Dispose();
+			// The Graphics belongs to the caller.
 		}
 
 		/// <summary>
@@ -223,13 +225,15 @@ namespace Zendelia.Control {
 			if (selX >= 0 && selY >= 0) {
 				pen = new Pen(BackColor);
 				graph.DrawRectangle(pen, selX, selY, itemSize - 1, itemSize - 1);
+				pen.Dispose();
 				selX = -1;
 				selY = -1;
 			}
 
 			// új csak akkor, ha az egér a control fölött van
 			if (x >= 0 && y >= 0) {
-				int i = 0;
+				// Absolute cell number, as paintTable counts the gaps.
+				int i = showStartItem;
 				int a = 0;
 				int ullx = 0;
 				// sor
@@ -262,12 +266,13 @@ namespace Zendelia.Control {
 					}
 				}
 
-				retIdx = i + showStartItem;
+				retIdx = i;
 				if (retIdx != 0 || !nullNone) {
 					pen = new Pen(this.ForeColor);
 					selX = a;
 					selY = ullx;
 					graph.DrawRectangle(pen, selX, selY, itemSize - 1, itemSize - 1);
+					pen.Dispose();
 				}
 			}
 			graph.Dispose();
@@ -289,7 +294,6 @@ namespace Zendelia.Control {
 				return;
 			}
 			selItem = mouseSelect(e.X, e.Y);
-			base.OnMouseDown(e);
 			base.OnMouseClick(e);
 		}
 

@@ -186,15 +186,17 @@ namespace Zendelia.Control
         }
 
         /// <summary>
-        /// Repaints at once on resize through a new Graphics, which OnPaint disposes at its end.
+        /// Repaints at once on resize through a new Graphics, which is disposed after OnPaint.
         /// </summary>
         protected override void OnClientSizeChanged(EventArgs e)
         {
             base.OnClientSizeChanged(e);
 
-            Graphics g = this.CreateGraphics();
-            PaintEventArgs pe = new PaintEventArgs(g, this.ClientRectangle);
-            OnPaint(pe);
+            using (Graphics g = this.CreateGraphics())
+            {
+                PaintEventArgs pe = new PaintEventArgs(g, this.ClientRectangle);
+                OnPaint(pe);
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -232,6 +234,7 @@ namespace Zendelia.Control
                     br.SetBlendTriangularShape(0.5f);
 
                 g.FillRectangle(br, rc);
+                br.Dispose();
             }
 
             if (label == null || label.Length > 0)
@@ -266,9 +269,9 @@ namespace Zendelia.Control
 
                 brush.Color = this.ForeColor;
                 g.DrawString(label, this.Font, brush, rc, frm);
+                brush.Dispose();
+                frm.Dispose();
             }
-
-            g.Dispose();
         }
         #endregion
     }

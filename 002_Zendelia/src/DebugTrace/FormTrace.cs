@@ -56,6 +56,7 @@ namespace Zendelia.DebugTrace
                 tRecords.Clear();
                 listBoxTrace.Items.Clear();
                 TraceRecord.ResetTimes();
+                time = -1;
 
                 try
                 {
@@ -129,6 +130,7 @@ namespace Zendelia.DebugTrace
                     // A failed load, including the empty name from the constructor, leaves 256
                     // null entries and no filters. The timer stays off unless the caller restarts
                     // it.
+                    status(Stat.ERROR, "TRACE FILE?");
                     traces = new TraceData[256];
                     for (int i = 0; i < traces.Length; i++)
                     {
@@ -448,7 +450,8 @@ namespace Zendelia.DebugTrace
                     sb.AppendLine();
                 }
 
-                Clipboard.SetText(sb.ToString());
+                // SetText refuses an empty text.
+                if (sb.Length > 0) Clipboard.SetText(sb.ToString());
 
                 timer100ms.Enabled = tOn;
             }

@@ -18,8 +18,8 @@ namespace Zendelia.DebugTrace
 			IFormatter formatter = new BinaryFormatter();
 			// FileShare.None keeps other readers out while the file is written.
 			Stream stream = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None);
-			formatter.Serialize(stream, traces);
-			stream.Close();
+			try { formatter.Serialize(stream, traces); }
+			finally { stream.Close(); }
 		}
 
 		// Load all traces from specified filename
@@ -28,9 +28,8 @@ namespace Zendelia.DebugTrace
 			IFormatter formatter = new BinaryFormatter();
 			formatter.Binder = new TraceBinder();
 			Stream stream = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read);
-			TraceData [] traces = (TraceData [])formatter.Deserialize(stream);
-			stream.Close();
-			return traces;
+			try { return (TraceData [])formatter.Deserialize(stream); }
+			finally { stream.Close(); }
 		}
 
 		// Only trace types may be read back from a file

@@ -117,8 +117,8 @@ namespace Zendelia.DebugTrace
                             int pos = 25;
                             // Counts the hex byte pairs between position 25 and the closing ']';
                             // for example, a 31-character line gives (31-25-1)/2 = 2 bytes, and a
-                            // leftover odd character is dropped.
-                            netMsDatas = new byte[(evStr.Length - pos - 1) / 2];
+                            // leftover odd character is dropped; a 24-character line has none.
+                            netMsDatas = new byte[Math.Max(0, (evStr.Length - pos - 1) / 2)];
                             for (int i = 0; i < netMsDatas.Length; i++) {
                                 netMsDatas[i] = (byte)getNumb(evStr, pos, 2, 16);
                                 pos += 2;
@@ -293,10 +293,9 @@ namespace Zendelia.DebugTrace
                         // RSSI INFO (azonosító RSSi adatok)
                         eventText.Append("[RSSI INFO:");
                         int pos = 0;
-                        // Each entry is 3 bytes (a 16-bit little-endian id, then an RSSI byte),
-                        // but the loop only checks that 2 are left, so a data length that is not a
-                        // multiple of 3 goes past the end of the array.
-                        while (netMsDatas.Length >= pos + 2) {
+                        // Each entry is 3 bytes (a 16-bit little-endian id, then an RSSI byte);
+                        // a shorter rest is left out.
+                        while (netMsDatas.Length >= pos + 3) {
                             int sdi = netMsDatas[pos++];
                             sdi |= netMsDatas[pos++] << 8;
                             // The low 6 bits are in quarter steps; for example, 0x2A gives 42/4 =

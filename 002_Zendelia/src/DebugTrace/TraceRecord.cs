@@ -38,7 +38,7 @@ namespace Zendelia.DebugTrace{
 			long dt = ht - LastHwTime;
 			LastHwTime = ht;
 			if(dt < 0)
-				dt += 0x8000000L;
+				dt += precTime ? 0x8000000L : 0x10000L * 2000;
 			LastAbsTime += dt;
 			absTime_ms = LastAbsTime;
 			absTime_ms /= 1000.0;

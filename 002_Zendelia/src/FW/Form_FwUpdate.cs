@@ -43,7 +43,8 @@ namespace Zendelia.FW
             InicLocalizeControl();
             Fw = new FwData(1024);
 
-            FileVersionInfo = Application.StartupPath + @"\" + verName;
+            // An empty readme name stays empty, so the info text is shown instead.
+            FileVersionInfo = verName.Length > 0 ? Application.StartupPath + @"\" + verName : "";
             FileHdl = Application.StartupPath + @"\" + hdlName;
 
             this.PortName = portName;
@@ -378,8 +379,8 @@ namespace Zendelia.FW
 
             do
             {
-                // Percent of rows started. With 5 rows, i = 0..4 gives 0, 25, 50, 75, 100.
-                bwFw.ReportProgress(100 * i / (Fw.Lenght - 1));
+                // Percent of rows started. With 5 rows, i = 0..4 gives 0, 25, 50, 75, 100; one row gives 0.
+                bwFw.ReportProgress(100 * i / Math.Max(1, Fw.Lenght - 1));
 
                 // write FW:
                 for (j = 0; j < 4; j++)

@@ -120,7 +120,7 @@ namespace Zendelia.Help
                 par.menu = helpg.lngs[index].items[i].menu;                    
                 // Web and mailto links are kept as given; anything else is resolved relative to
                 // the XML's folder.
-                if (helpg.lngs[index].items[i].path.IndexOf("http://") >= 0)
+                if (helpg.lngs[index].items[i].path.IndexOf("http://") >= 0 || helpg.lngs[index].items[i].path.IndexOf("https://") >= 0)
                 {
                     par.path = helpg.lngs[index].items[i].path;
                     par.menuIcon = ExtIcons.Web;

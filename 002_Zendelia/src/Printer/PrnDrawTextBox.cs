@@ -103,7 +103,7 @@ namespace Zendelia.Printer
 
             if (boxF.Height < size.Height) boxF.Height = size.Height;
             // Returns true without drawing when the text would run past maxBoxF.
-            if (boxF.Bottom > maxBoxF.Bottom) return true; // kifutott az oldal
+            if (boxF.Bottom > maxBoxF.Bottom) { sf.Dispose(); return true; } // kifutott az oldal
             /**** design részek ******/
             switch (design)
             {
@@ -126,13 +126,14 @@ namespace Zendelia.Printer
                     {
                         tnow = maxBoxF;
                         tnow.X = tab.PosX + size.Width + 5;
-                        tnow.Width -= tnow.X;
-                        tnow.Y = size.Height / 2;
-                        gr.DrawLine(pen,tnow.Left, tnow.Bottom, tnow.Right, tnow.Bottom);
+                        tnow.Width = maxBoxF.Right - tnow.X;
+                        tnow.Y = boxF.Y + size.Height / 2;
+                        gr.DrawLine(pen,tnow.Left, tnow.Top, tnow.Right, tnow.Top);
                     }
                     break;
             }
             gr.DrawString(text, tab.TextFont, tab.TextBrush, tfull, sf);
+            sf.Dispose();
             return false;
         }
     }

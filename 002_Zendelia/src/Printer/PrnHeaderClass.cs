@@ -30,7 +30,7 @@ namespace Zendelia.Printer
         Color refColor = Color.LightBlue;
         int page;
         RectangleF printRectF;
-        Font topFont = new Font("Ariel", 16, FontStyle.Bold);
+        Font topFont = new Font("Arial", 16, FontStyle.Bold);
         Font bottonFont = new Font(FontFamily.GenericSansSerif, 12);
         Font textFont = new Font(FontFamily.GenericMonospace, 9);
 
@@ -88,7 +88,8 @@ namespace Zendelia.Printer
             if (hInfo.LeftImage != null)
             {
                 g.DrawImage(hInfo.LeftImage, printHeadRect.X + 5, printHeadRect.Y + 5, 64, 64);
-                g.DrawRectangle(new Pen(refColor, 4), printHeadRect.X, printHeadRect.Y, 74, 74);
+                using (Pen pen = new Pen(refColor, 4))
+                    g.DrawRectangle(pen, printHeadRect.X, printHeadRect.Y, 74, 74);
 
                 // Header text starts to the right of the 74-unit framed logo.
                 printHeadRect.X += 74;
@@ -116,7 +117,8 @@ namespace Zendelia.Printer
             printHeadRect.Height -= b.BoxF.Height + 5;
 
             // vonal a fejléc és a következő sorok közt
-            g.DrawLine(new Pen(refColor, 8), printHeadRect.Left, printHeadRect.Y, printHeadRect.Right, printHeadRect.Y);
+            using (Pen pen = new Pen(refColor, 8))
+                g.DrawLine(pen, printHeadRect.Left, printHeadRect.Y, printHeadRect.Right, printHeadRect.Y);
             printHeadRect.Y += 8;
             printHeadRect.Height -= 8;
             /****************** bal alsó, jobb alsó  **********************/
@@ -193,7 +195,8 @@ namespace Zendelia.Printer
             }
 
             // vonal lábléc felett
-            g.DrawLine(new Pen(refColor, 4), printFootRect.Left, printFootRect.Top,
+            using (Pen pen = new Pen(refColor, 4))
+                g.DrawLine(pen, printFootRect.Left, printFootRect.Top,
                     printFootRect.Right, printFootRect.Top);
             
         }

@@ -66,6 +66,7 @@ namespace Zendelia.Register
                         val |= reg.GetREGEnum(null)[str];
                     }
                     reg.Val = val;
+                    lb.Dispose();
                     return reg;
                 }
 			}

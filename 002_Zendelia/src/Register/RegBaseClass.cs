@@ -210,8 +210,11 @@ namespace Zendelia.Register
                 if (ret) {  // バージョンがおけ
                     prInfos = GetType().GetProperties();
                     // Each reg element is matched to a public property by name; unknown names are
-                    // skipped and any failure on one element is swallowed so the rest still load.
-                    xml.ReadToFollowing("reg");
+                    // skipped and any failure on one element is swallowed so the rest still load. A
+                    // group without reg elements loads nothing.
+                    if (!xml.ReadToDescendant("reg")) {
+                        return ret;
+                    }
                     do {
                         string name = xml.GetAttribute("name");     // 要素名を取得
                         string def = xml.GetAttribute("def");       // デフォルト値を取得
@@ -235,9 +238,9 @@ namespace Zendelia.Register
                                         }
                                     } else {
                                         if (all) {
-                                            // The value is read as a signed int and cast to uint,
-                                            // so values above int.MaxValue fail and are skipped.
-                                            rb.Val = (uint)xml.ReadElementContentAsInt();  // 値を取得
+                                            // Read as text like REGStr, so the reader stays on
+                                            // this element for ReadToNextSibling.
+                                            rb.Val = Convert.ToUInt32(xml.ReadString());  // 値を取得
                                         }
                                         if (def != null) {
                                             rb.DefVal = Convert.ToUInt32(def);

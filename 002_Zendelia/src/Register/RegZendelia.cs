@@ -158,6 +158,7 @@ namespace Zendelia.Register
 
 		public REGStr(string category, string def, bool caseSens) : base(category) {
 			sAbsDef = sDef = def.Trim();
+			this.absDef = this.def = (uint)sDef.Length;
             StringVal = sAbsDef;
             this.caseSens = caseSens;
 		}

@@ -80,7 +80,11 @@ namespace Zendelia.Resource
         public void SetResourceName(String name)
         {
             // Replaces the manager for this instance only. The shared RM is not changed and
-            // devNoResource stays as it was.
+            // devNoResource stays as it was; a manager of this instance's own releases its files.
+            if (rm != null && rm != RM)
+            {
+                rm.ReleaseAllResources();
+            }
             rm = ResourceManager.CreateFileBasedResourceManager(
                        name, GLOBAL_PATH, null);
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 
 using System.Xml;
 using System.Reflection;
@@ -271,9 +272,11 @@ namespace Zendelia.hide
             if (xml.IsStartElement("Items"))
             {
                 groupName = xml.GetAttribute("name");
-                // The first child is assumed to exist. With an empty group, the reader moves to
-                // the next "item" in the document, and that item is read into this dictionary.
-                xml.ReadToFollowing("item");
+                // An empty group reads nothing.
+                if (!xml.ReadToDescendant("item"))
+                {
+                    return ret;
+                }
                 do
                 {
                     name = xml.GetAttribute("name");
@@ -331,8 +334,8 @@ namespace Zendelia.hide
                         }
                         else
                         {
-                            // A null property value throws here.
-                            s = o.ToString();
+                            // A null property value is written as an empty text.
+                            s = Convert.ToString(o, CultureInfo.InvariantCulture);
                         }
 
                         WriteItem(xml, prop.Name, s);
@@ -358,7 +361,7 @@ namespace Zendelia.hide
                 {
                     PropertyInfo[] props = obj.GetType().GetProperties();
 
-                    if (xml.ReadToFollowing("item"))
+                    if (xml.ReadToDescendant("item"))
                     {
                         do
                         {
@@ -380,10 +383,9 @@ namespace Zendelia.hide
                                             else
                                             {
 
-                                                // Convert.ChangeType uses the current culture, so a
-                                                // decimal written under one culture may fail to
-                                                // parse under another.
-                                                prop.SetValue(obj, Convert.ChangeType(value, prop.PropertyType), null);
+                                                // Invariant culture, as the value was written.
+                                                prop.SetValue(obj, prop.PropertyType.IsEnum ? Enum.Parse(prop.PropertyType, value)
+                                                    : Convert.ChangeType(value, prop.PropertyType, CultureInfo.InvariantCulture), null);
                                             }
                                         }
                                     }

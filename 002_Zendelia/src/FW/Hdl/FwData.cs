@@ -147,6 +147,11 @@ namespace Zendelia.FW.Hdl
             int line = 0; // Fájl sora
             int all = 0; // Összes adat
             this.isOk = false;
+            // Nothing of an earlier load counts for this file.
+            this.lenght = 0;
+            ver = name = convTm = dlVer = "";
+            this.type = FwType.NONE;
+            this.hdlTypeNumb = 0;
 
             int i;
             string buff;
@@ -263,14 +268,12 @@ namespace Zendelia.FW.Hdl
             byteCount = 0;
             this.allByte = all;
             // A file with no end mark (lenght still 0) fails here, but the header fields parsed so
-            // far stay set. Lenght keeps its value from an earlier load, so a reused instance can
-            // pass this check without a new end mark.
+            // far stay set.
             if (lenght > 0)
             {
                 // The hardware type is chosen in priority order: a ";HdlVer" value of 3 or more,
                 // then a ";v" header, then a ";Ver" header split by whether any unknown ';' line
-                // was seen. If none of these match, type and hdlTypeNumb keep their earlier
-                // values.
+                // was seen. If none of these match, type stays NONE and hdlTypeNumb 0.
                 if (n >= 3)
                 {
                     hdlTypeNumb = n;
