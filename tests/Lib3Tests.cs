@@ -8,6 +8,7 @@ using System.Xml;
 using Xunit;
 using Zendelia.Control;
 using Zendelia.hide;
+using Zendelia.Printer;
 using Zendelia.Register;
 
 namespace Tests
@@ -92,9 +93,8 @@ namespace Tests
             using (Font font = new Font(FontFamily.GenericSansSerif, 10))
             {
                 g.Clear(Color.White);
-                Zendelia.Printer.PrnDrawTextBox b = new Zendelia.Printer.PrnDrawTextBox(g, new RectangleF(20, 50, 400, 200));
-                b.DrawTextTab("A", new Zendelia.Printer.PrnTab(20, 400, Zendelia.Printer.PrnTab.Align.LEFT, font, Brushes.Black),
-                    Zendelia.Printer.PrnDrawTextBox.Design.LINE, Pens.Black);
+                PrnDrawTextBox b = new PrnDrawTextBox(g, new RectangleF(20, 50, 400, 200));
+                b.DrawTextTab("A", new PrnTab(20, 400, PrnTab.Align.LEFT, font, Brushes.Black), PrnDrawTextBox.Design.LINE, Pens.Black);
                 // the line near the box's right end (x 20..420), at half the text's height
                 int dark = Enumerable.Range(0, 300).First(y => bmp.GetPixel(410, y).R < 128);
                 Assert.InRange(dark, 50 + b.BoxF.Height / 2 - 1, 50 + b.BoxF.Height / 2 + 1);

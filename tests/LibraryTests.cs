@@ -1,8 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml;
 using Xunit;
 using Zendelia;
+using Zendelia.hide;
 using Zendelia.Register;
 
 namespace Tests
@@ -22,16 +24,26 @@ namespace Tests
 		public REGDec High { get { return high; } set { high = value; } }
 	}
 
-	public class StoredKind : Zendelia.hide.IXmlStore
+	public class StoredKind : IXmlStore
 	{
-		[Zendelia.hide.XmlStore] public System.DayOfWeek Day { get; set; }
-		[Zendelia.hide.XmlStore] public string Note { get; set; }
+		[XmlStore] public System.DayOfWeek Day { get; set; }
+		[XmlStore] public string Note { get; set; }
 		public int GetXmlStoreVersion() { return 0; }
 	}
 
 	[Collection("App")]
 	public class LibraryTests
 	{
+		// Reads the text's first RegGroup into g as XmlHelp.Load would, with the version check.
+		private static bool ReadGroup(RegBaseClass g, string xml)
+		{
+			using (XmlReader r = XmlReader.Create(new StringReader(xml), new XmlReaderSettings { ConformanceLevel = ConformanceLevel.Fragment }))
+			{
+				r.MoveToContent();
+				return g.ReadXML(r, true, false, false, true);
+			}
+		}
+
 		[Fact]
 		public void GroupValuesSurviveTheRegisterImage()
 		{
@@ -59,11 +71,7 @@ namespace Tests
 				g.WriteXML(w, true, false, false);
 
 			TestGroup back = new TestGroup();
-			using (XmlReader r = XmlReader.Create(new StringReader(sb.ToString())))
-			{
-				r.MoveToContent();
-				Assert.True(back.ReadXML(r, true, false, false, true));
-			}
+			Assert.True(ReadGroup(back, sb.ToString()));
 			Assert.Equal(777u, back.Word.Val);
 
 			// written without indenting, every reg element comes back
@@ -72,54 +80,41 @@ namespace Tests
 			using (XmlWriter w = XmlWriter.Create(sb))
 				g.WriteXML(w, true, false, false);
 			back = new TestGroup();
-			using (XmlReader r = XmlReader.Create(new StringReader(sb.ToString())))
-			{
-				r.MoveToContent();
-				Assert.True(back.ReadXML(r, true, false, false, true));
-			}
+			Assert.True(ReadGroup(back, sb.ToString()));
 			Assert.Equal(new uint[] { 9, 777, 3 }, new[] { back.A.Val, back.Word.Val, back.High.Val });
 
 			// a group with nothing changed, then another group: this one takes none of its values
 			back = new TestGroup();
-			using (XmlReader r = XmlReader.Create(new StringReader("<RegGroup name=\"CIDinterface\" version=\"3\" /><RegGroup name=\"Other\" version=\"3\"><reg name=\"A\">9</reg></RegGroup>"),
-				new XmlReaderSettings { ConformanceLevel = ConformanceLevel.Fragment }))
-			{
-				r.MoveToContent();
-				Assert.True(back.ReadXML(r, true, false, false, true));
-			}
+			Assert.True(ReadGroup(back, "<RegGroup name=\"CIDinterface\" version=\"3\" /><RegGroup name=\"Other\" version=\"3\"><reg name=\"A\">9</reg></RegGroup>"));
 			Assert.Equal(1u, back.A.Val);
 
 			RegBaseClass.SetVersion(5, 5, 6);
-			using (XmlReader r = XmlReader.Create(new StringReader(sb.ToString())))
-			{
-				r.MoveToContent();
-				Assert.False(new TestGroup().ReadXML(r, true, false, false, true));
-			}
+			Assert.False(ReadGroup(new TestGroup(), sb.ToString()));
 		}
 
 		[Fact]
 		public void StoreKeepsEnumsAndNullTextsAndReadsEmptyKeyGroups()
 		{
 			string file = Path.GetTempFileName();
-			Zendelia.hide.XmlHelp x = new Zendelia.hide.XmlHelp("t") { Items = new Zendelia.hide.IXmlStore[] { new StoredKind { Day = System.DayOfWeek.Friday } } };
+			XmlHelp x = new XmlHelp("t") { Items = new IXmlStore[] { new StoredKind { Day = System.DayOfWeek.Friday } } };
 			x.Save(file);
 			StoredKind back = new StoredKind();
-			x.Items = new Zendelia.hide.IXmlStore[] { back };
+			x.Items = new IXmlStore[] { back };
 			x.Load(file);
 			Assert.Equal(new object[] { System.DayOfWeek.Friday, "" }, new object[] { back.Day, back.Note }); // Note was null
 
 			StringBuilder sb = new StringBuilder();
 			using (XmlWriter w = XmlWriter.Create(sb, new XmlWriterSettings { ConformanceLevel = ConformanceLevel.Fragment }))
 			{
-				Zendelia.hide.XmlHelp.WriteKeys(w, "empty", null);
-				Zendelia.hide.XmlHelp.WriteKeys(w, "full", new System.Collections.Generic.Dictionary<string, string> { { "k", "v" } });
+				XmlHelp.WriteKeys(w, "empty", null);
+				XmlHelp.WriteKeys(w, "full", new Dictionary<string, string> { { "k", "v" } });
 			}
-			var keys = new System.Collections.Generic.Dictionary<string, string>();
+			var keys = new Dictionary<string, string>();
 			string name = null;
 			using (XmlReader r = XmlReader.Create(new StringReader(sb.ToString()), new XmlReaderSettings { ConformanceLevel = ConformanceLevel.Fragment }))
 			{
 				r.MoveToContent();
-				Assert.False(Zendelia.hide.XmlHelp.ReadKeys(r, ref name, ref keys));
+				Assert.False(XmlHelp.ReadKeys(r, ref name, ref keys));
 				Assert.Empty(keys);
 			}
 			File.Delete(file);
